@@ -127,8 +127,8 @@ public class MenuWithGUI : MonoBehaviour
 	public Rect downLabel;
 
 	/// <summary>
-	/// This is static, like levelSelection, so it keeps its value across scene loads. Start clears
-	/// it.
+	/// This is static, like levelSelection, so it keeps its value across scene loads. Start leaves
+	/// it set, and Back clears it.
 	/// </summary>
 	public static bool weaponMenu;
 
@@ -238,11 +238,11 @@ public class MenuWithGUI : MonoBehaviour
 		// back to the "Money" pref. If money changes elsewhere while this menu is open, this copy
 		// goes stale until Start runs again.
 		totalMoney = PlayerPrefs.GetInt("Money");
-		// These flags are static, so their values survive a scene load. Clearing them here makes
-		// the menu always open on the main page, not on the mission or weapon page that was
-		// showing when the player left.
+		// These flags are static, so their values survive a scene load. Clearing levelSelection
+		// here makes the menu open on the main page, not on the mission page that was showing
+		// when the player left. weaponMenu is left as it is, so a mission that unlocks a gun can
+		// open the menu on the weapon shop.
 		levelSelection = false;
-		weaponMenu = false;
 		ShowAdd();
 	}
 

@@ -286,10 +286,10 @@ public class MissionComplete : MonoBehaviour
 		Points = Points + GamePoints ;
 		PlayerPrefs.SetInt("Points",Points);
 		MissionIndex = PlayerPrefs.GetInt("Mission");
-		// Progress advances whenever the saved mission index is at or beyond this level's index,
-		// and stays put only when it is below. For example, saved 3 and index 3 gives 4, while
-		// saved 3 and index 4 leaves 3.
-		if(MissionIndex>=MyLevelIndex)
+		// Progress advances only when this level is the newest one open, that is when the saved
+		// mission index equals this level's index. For example, saved 3 and index 3 gives 4, while
+		// a replay, saved 3 and index 1, leaves 3.
+		if(MissionIndex==MyLevelIndex)
 			MissionIndex++;
 		PlayerPrefs.SetInt("Mission",MissionIndex);
 		// These fixed-key unlocks happen whatever isGunUnlock is set to, and they use a different

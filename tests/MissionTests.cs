@@ -25,6 +25,20 @@ public class MissionTests : Frames
 		Assert.Equal("UNLOCK", PlayerPrefs.GetString("GunLockedMp5"));
 		Assert.Equal("Unlocked", PlayerPrefs.GetString("MP5"));
 		Assert.Equal("MP5", Changetexture.GunName);
+		Assert.True(Shows("Label", "MP5 SunMachineGun"));
+	}
+
+	[Fact]
+	public void ReplayingAMissionKeepsTheProgress()
+	{
+		PlayerPrefs.SetString("LevelName", "Street");
+		PlayerPrefs.SetString("MP5Shown", "shown");
+		PlayerPrefs.SetInt("Mission", 5);
+		Load("DayWholeCity");
+		GameObject.Find("MissionComplete").SendMessage("Complete");
+		Engine.Run(11);
+		Assert.Equal(5, PlayerPrefs.GetInt("Mission"));
+		Assert.True(Shows("Button", "Play"));
 	}
 
 	[Fact]
