@@ -76,8 +76,9 @@ GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vect
             {
             gameObject.SendMessage("Click");
             // timeScale is global and survives the scene change, so it is reset before loading the
-            // menu.
+            // menu, and the pause screen is closed so that its next pass does not stop time again.
             Time.timeScale = 1;
+            showPause = false;
             Application.LoadLevel ("MainMenuWithCanvas");
             }
 

@@ -71,6 +71,11 @@ public class MissionTests : Frames
 		Tap("resume");
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(GameplayOn() && Camera.main.GetComponent<Crosshair>().enabled);
+		Engine.KeyUp(KeyCode.Escape);
+		Engine.Frame();
+		Tap("menu");
+		Assert.Equal("MainMenuWithCanvas", Engine.scene);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
