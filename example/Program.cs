@@ -67,7 +67,7 @@ static class Program
 				Engine.Frame();
 				Console.WriteLine("Scene " + Engine.scene + ", drawn:");
 				foreach (var d in Engine.drawn)
-					Console.WriteLine($"  {d.Kind} {d.What} {d.Rect}");
+					Console.WriteLine($"  {d.Kind} {d.What?.Replace("\n", " ")} {d.Rect}");
 				Console.WriteLine("Objects:");
 				foreach (var o in Engine.Objects)
 					Console.WriteLine($"  {o.name} {o.transform.position}");
