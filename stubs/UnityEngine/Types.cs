@@ -7,7 +7,6 @@ namespace UnityEngine
 		public float x, y;
 		public static Vector2 zero => new Vector2(0, 0);
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
-		public override string ToString() => $"({x}, {y})";
 	}
 
 	public struct Vector3
@@ -45,7 +44,7 @@ namespace UnityEngine
 		public Vector2 deltaPosition;
 	}
 
-	public enum TouchPhase { Began, Moved, Ended }
+	public enum TouchPhase { Moved }
 	public enum KeyCode { Escape }
 	public enum RuntimePlatform { OSXPlayer, WindowsPlayer, Android }
 	public enum ScreenOrientation { Portrait, LandscapeLeft }
