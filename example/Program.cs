@@ -70,7 +70,7 @@ static class Program
 					Console.WriteLine($"  {d.Kind} {d.What?.Replace("\n", " ")} {d.Rect}");
 				Console.WriteLine("Objects:");
 				foreach (var o in Engine.Objects)
-					Console.WriteLine($"  {o.name} {o.transform.position}");
+					Console.WriteLine($"  {o.name} {o.transform.position}{(o.activeSelf ? "" : " (inactive)")}");
 				return;
 			case "quit":
 				Application.Quit();

@@ -32,7 +32,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		public string tag = "Untagged";
-		internal bool activeSelf = true;
+		public bool activeSelf { get; internal set; } = true;
 		internal readonly List<Component> components = new List<Component>();
 		public Transform transform { get; }
 		public GameObject gameObject => this;
