@@ -63,7 +63,6 @@ namespace UnityEngine
 					Engine.Awake(b);
 		}
 
-		public bool CompareTag(string tag) => this.tag == tag;
 		public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 		public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
 
@@ -86,7 +85,7 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 		public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
-		public bool CompareTag(string tag) => gameObject.CompareTag(tag);
+		public bool CompareTag(string tag) => gameObject.tag == tag;
 	}
 
 	public class Transform : Component
