@@ -35,7 +35,7 @@ namespace UnityEngine
 		public static void Drag(float dx) => Input.touches = new[] { new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(dx, 0) } };
 		public static void TriggerStay(GameObject obj, Collider other) => triggers.Add((obj, other));
 
-		public static void Print(string line)
+		internal static void Print(string line)
 		{
 			printed.Add(line);
 			Console.WriteLine(line);
@@ -68,10 +68,10 @@ namespace UnityEngine
 				Frame();
 		}
 
-		public static void Frame(float deltaTime = 1f / 60)
+		public static void Frame()
 		{
 			Time.frameCount++;
-			Time.time += deltaTime * Time.timeScale;
+			Time.time += Time.timeScale / 60;
 			foreach (var (obj, other) in triggers.ToList())
 				foreach (var b in obj.components.OfType<MonoBehaviour>().ToList())
 					Call(b, "OnTriggerStay", other);

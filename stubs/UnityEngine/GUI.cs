@@ -15,7 +15,7 @@ namespace UnityEngine
 	{
 		public GUIStyle[] customStyles = new GUIStyle[0];
 
-		public GUIStyle GetStyle(string styleName) => customStyles.FirstOrDefault(s => s.name.ToLower() == styleName.ToLower());
+		public GUIStyle GetStyle(string styleName) => customStyles.FirstOrDefault(s => s.name == styleName);
 	}
 
 	public static class GUI
