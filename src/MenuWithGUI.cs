@@ -1052,8 +1052,8 @@ public class MenuWithGUI : MonoBehaviour
 					if(GUI.Button (new Rect(Fazool.x + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 3514,Fazool.y,Fazool.width,Fazool.height), "", Level29))
 					{
 						GetComponent<AudioSource>().PlayOneShot(click);
-						CurrentObjective.GameMode = "CollectAndKillAll";
-						CurrentObjective.Objectives = "Collect And Kill All";
+						CurrentObjective.GameMode = "CollectAndSurvive";
+						CurrentObjective.Objectives = "Collect And Survive";
 						Application.LoadLevel("loading");
 						Level  = "Level29";				
 					}	
@@ -1069,8 +1069,8 @@ public class MenuWithGUI : MonoBehaviour
 					if(GUI.Button (new Rect(Fazool.x + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 714 + 3614,Fazool.y,Fazool.width,Fazool.height), "", Level30))
 					{
 						GetComponent<AudioSource>().PlayOneShot(click);
-						CurrentObjective.GameMode = "CollectAndSurvive";
-						CurrentObjective.Objectives = "Collect And Survive";
+						CurrentObjective.GameMode = "CollectAndKillAll";
+						CurrentObjective.Objectives = "Collect And KillAll";
 						Application.LoadLevel("loading");
 						Level  = "Level30";				
 					}	
