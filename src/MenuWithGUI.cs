@@ -270,9 +270,6 @@ public class MenuWithGUI : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool bTrue = true;
-		bool bFalse = false;
-
 		//***		Scale the GUI for all screen resolutions		***
 		float hr = Screen.width / native_width;
 		float vr = Screen.height / native_height;
@@ -489,7 +486,7 @@ public class MenuWithGUI : MonoBehaviour
 			if (GUI.Button (Play, "Play" , play)){
 				GetComponent<AudioSource>().PlayOneShot(click);
 
-				levelSelection = bTrue;
+				levelSelection = true;
 			}
 			//****		Tutorial Button	 ****
 			if (GUI.Button (Tutorial, "Tutorial" , tutorial)){
@@ -506,7 +503,7 @@ public class MenuWithGUI : MonoBehaviour
 			if (GUI.Button (Weapons, "Weapons" , weapons)){
 
 				GetComponent<AudioSource>().PlayOneShot(click);
-				weaponMenu = bTrue;
+				weaponMenu = true;
 			}
 
 			//****		Facebook	****
@@ -541,11 +538,11 @@ public class MenuWithGUI : MonoBehaviour
 				GetComponent<AudioSource>().PlayOneShot(click);
 				// Back clears both flags, so it leaves whichever sub-menu is open and returns to
 				// the main page.
-				levelSelection = bFalse;
-				weaponMenu = bFalse;	
+				levelSelection = false;
+				weaponMenu = false;	
 			}
 
-			if(levelSelection == bTrue)
+			if(levelSelection)
 			{
 				//****		BOX4		****
 				GUI.Box(box4, "");
@@ -1095,7 +1092,7 @@ public class MenuWithGUI : MonoBehaviour
 				// call is left unmatched.
 				GUI.EndScrollView ();
 			}
-			if(weaponMenu == bTrue)
+			if(weaponMenu)
 			{
 				// This value is only stored here. The scroll views are drawn with the skin's
 				// default styles, not with this one.
