@@ -48,9 +48,9 @@ public virtual void  Update (){
 
 public virtual void  OnGUI (){
 // UI is laid out for 1280x800 and stretched; a 1920x1080 screen gives scales 1.5 and 1.35.
-float ghsx = Screen.width / native_width;
-float ghsy = Screen.height / native_height;
-GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (ghsx, ghsy, 1));
+float rx = Screen.width / native_width;
+float ry = Screen.height / native_height;
+GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
     // These are reapplied every GUI event, so anything re-enabled elsewhere is switched off again
     // while paused.
     if(showPause){
