@@ -243,7 +243,7 @@ public class MissionComplete : MonoBehaviour
 		Time.timeScale = 1;
 		// Both lookups throw if the scene has no object tagged Player or no object named
 		// ObjectiveManager.
-		Player = GameObject.FindWithTag("Player").gameObject;
+		Player = GameObject.FindWithTag("Player");
 		objectiveManager= (CurrentObjective)GameObject.Find("ObjectiveManager").GetComponent("CurrentObjective");
 	}
 	

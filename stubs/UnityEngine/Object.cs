@@ -35,7 +35,6 @@ namespace UnityEngine
 		public bool activeSelf { get; internal set; } = true;
 		internal readonly List<Component> components = new List<Component>();
 		public Transform transform { get; }
-		public GameObject gameObject => this;
 
 		public GameObject(string name)
 		{
